@@ -3,9 +3,9 @@ using UnityEngine.UI;
 using DG.Tweening;
 
 public class ButtonShare : ButtonHelper {
-	private string textToDisplay = "Find your mental age with maths, my best score: ";
 	public override void OnClicked ()
 	{
+		string textToDisplay = "Find your mental age with maths, my best score: ";
 		string score = ScoreManager.GetBestScore().ToString() + " https://mentalage.example/app #mentalage";
 		
 		print("OnClicked : " + gameObject.name);

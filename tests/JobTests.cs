@@ -27,16 +27,24 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void ShareOpensTheTweetInTheSystemLanguageOnce ()
+	public void ShareOpensTheTweetInTheSystemLanguageOncePerShow ()
 	{
 		Application.systemLanguage = SystemLanguage.Spanish;
 		var share = Scene.ShowGameOver(1, 5, 12).share;
 		share.onClick.Invoke();
 		Application.systemLanguage = SystemLanguage.English;
 		Assert.Equal("http://twitter.com/intent/tweet?text=Encuentra+tu+edad+mental+con+matematicas%2C+mi+mejor+score%3A+12+https%3A%2F%2Fmentalage.example%2Fapp+%23mentalage&lang=es", Application.openedURL);
-		var url = Application.openedURL;
-		share.onClick.Invoke();
-		Assert.Same(url, Application.openedURL);
+		string first = null;
+		for (int i = 0; i < 2; i++)
+		{
+			share.gameObject.SetActive(false);
+			share.gameObject.SetActive(true);
+			share.onClick.Invoke();
+			var url = Application.openedURL;
+			share.onClick.Invoke();
+			Assert.Same(url, Application.openedURL);
+			Assert.Equal(first ??= url, url);
+		}
 	}
 
 	[Fact]
