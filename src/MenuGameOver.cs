@@ -20,8 +20,7 @@ public class MenuGameOver : MonoBehaviour {
 		score.text = ScoreManager.GetLastScore().ToString();
 		bestScore.text = ScoreManager.GetBestScore().ToString();
 		
-		bool lastScoreIsBest = ScoreManager.GetLastScoreIsBest();
-		if (lastScoreIsBest)
+		if (ScoreManager.GetLastScoreIsBest())
 		{
 			newBestScoreLabel.SetActive(true);
 		}
